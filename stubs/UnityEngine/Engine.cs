@@ -27,7 +27,9 @@ namespace UnityEngine {
 			Random.generator = new System.Random(0);
 			quit = false;
 			url = null;
+			objects.Clear();
 			Load(name);
+			Step();
 		}
 
 		public static GameObject Prefab(GameObject go) {
@@ -59,6 +61,7 @@ namespace UnityEngine {
 
 		public static void Key(KeyCode key) {
 			Input.key = key;
+			Step();
 			Step();
 		}
 
