@@ -1,3 +1,4 @@
+// Stand-in for the Unity scenes: builds the levels Menu, Guide and GamePlay with the objects, prefabs and Inspector values the scripts use.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -118,7 +119,7 @@ public static class Levels {
 		Box(penguin, 0.4f, 0.5f);
 		PlayerMove move = penguin.AddComponent<PlayerMove>();
 		move.gravity = new Vector3(0, -4, 0);
-		move.spriterPlayerLead = Enumerable.Range(0, 16).Select(i => new Sprite(1, 1) { name = "jump" + i }).ToArray();
+		move.spriterPlayerLead = Enumerable.Range(0, 16).Select(i => new Sprite(1, 1)).ToArray();
 		With<SpriteRenderer>(With<Animator>(Make("Look", 0, -0.1f, penguin)));
 		GameObject box = Make("Box", 0, -0.5f, penguin);
 		Box(box, 0.2f, 0.1f);

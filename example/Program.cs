@@ -1,3 +1,4 @@
+// Stand-in for the Unity player: starts at the Menu and plays one command a line from standard input.
 using System;
 using System.Linq;
 using UnityEngine;

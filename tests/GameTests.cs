@@ -100,6 +100,8 @@ public class GameTests {
 		Assert.Equal(1.5f, Named("Wheel").transform.position.x, 3);
 		Assert.Equal(5f, Camera.main.transform.position.x - Penguin.position.x, 3);
 		Assert.Equal(5f / 3f, Camera.main.aspect);
+		Assert.NotEqual(5f, Named("BoxScore").transform.position.x);
+		Assert.NotEqual(0f, Named("Rim").transform.rotation.z);
 	}
 
 	[Fact]

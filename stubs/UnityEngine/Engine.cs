@@ -6,7 +6,7 @@ using System.Reflection;
 
 namespace UnityEngine {
 	public static class Engine {
-		public static List<GameObject> objects = new List<GameObject>();
+		internal static List<GameObject> objects = new List<GameObject>();
 		public static string level;
 		public static bool quit;
 		public static string url;
