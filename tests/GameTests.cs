@@ -157,10 +157,10 @@ public class GameTests {
 	}
 
 	[Theory]
-	[InlineData(-1, 1)]
-	[InlineData(0, 2)]
-	[InlineData(80, 2)]
-	public void RunEndsWhenWheelsMeetThePenguinFallsOrItsBodyHits(int tapAfter, int dieSounds) {
+	[InlineData(-1)]
+	[InlineData(0)]
+	[InlineData(80)]
+	public void RunEndsWhenWheelsMeetThePenguinFallsOrItsBodyHits(int tapAfter) {
 		PlayerPrefs.SetInt("highScore", 7);
 		Engine.Start("GamePlay");
 		if (tapAfter >= 0) {
@@ -172,7 +172,7 @@ public class GameTests {
 		Wait(50);
 		Assert.Equal(x, Penguin.position.x);
 		Assert.Equal(-0.7071f, Penguin.rotation.z, 3);
-		Assert.Equal(dieSounds, Plays("AudioDie") + Plays("AudioJump"));
+		Assert.Equal(1, Plays("AudioDie"));
 		Assert.Null(Named("Score"));
 		Assert.Equal(7, PlayerPrefs.GetInt("highScore", 0));
 		Vector3 panel = Named("GameOver(Clone)").transform.position;
