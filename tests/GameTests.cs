@@ -181,8 +181,7 @@ public class GameTests {
 		Assert.Equal("0", Named("ScoreGameOver").GetComponent<UILabel>().text);
 		Assert.Equal("7", Named("BestGameOver").GetComponent<UILabel>().text);
 		Assert.False(Named("Bg").GetComponent<BoxCollider2D>().enabled);
-		if (tapAfter == 0)
-			Assert.Equal(-8f, x);
+		Assert.Equal(tapAfter == 0, x == -8f);
 	}
 
 	[Fact]
