@@ -93,6 +93,17 @@ public static class Levels {
 	}
 
 	static void GamePlay() {
+		GameObject penguin = Make("Penguin", 0, -0.1f, null, "Player");
+		penguin.AddComponent<Rigidbody2D>();
+		Box(penguin, 0.4f, 0.5f);
+		PlayerMove move = penguin.AddComponent<PlayerMove>();
+		move.gravity = new Vector3(0, -4, 0);
+		move.spriterPlayerLead = Enumerable.Range(0, 16).Select(i => new Sprite(1, 1)).ToArray();
+		With<SpriteRenderer>(With<Animator>(Make("Look", 0, -0.1f, penguin)));
+		GameObject box = Make("Box", 0, -0.5f, penguin);
+		Box(box, 0.2f, 0.1f);
+		PlayerBoxScore boxScore = box.AddComponent<PlayerBoxScore>();
+
 		GameObject camera = MakeCamera(5);
 		CameraTracksPlayer tracks = camera.AddComponent<CameraTracksPlayer>();
 		tracks.ScoreGameOVer = With<UILabel>(Make("ScoreGameOver", 5, 1, camera));
@@ -113,17 +124,6 @@ public static class Levels {
 		GameObject bg = Make("Bg", 5, 0, camera, "Bg");
 		bg.transform.position = new Vector3(5, 0, -1);
 		Box(bg, 20, 12).isTrigger = true;
-
-		GameObject penguin = Make("Penguin", 0, -0.1f, null, "Player");
-		penguin.AddComponent<Rigidbody2D>();
-		Box(penguin, 0.4f, 0.5f);
-		PlayerMove move = penguin.AddComponent<PlayerMove>();
-		move.gravity = new Vector3(0, -4, 0);
-		move.spriterPlayerLead = Enumerable.Range(0, 16).Select(i => new Sprite(1, 1)).ToArray();
-		With<SpriteRenderer>(With<Animator>(Make("Look", 0, -0.1f, penguin)));
-		GameObject box = Make("Box", 0, -0.5f, penguin);
-		Box(box, 0.2f, 0.1f);
-		PlayerBoxScore boxScore = box.AddComponent<PlayerBoxScore>();
 
 		With<UILabel>(With<Score>(Make("Score", 0, 4)));
 		Make("Duong", 0, -4, null, "Duong");
