@@ -50,9 +50,9 @@ public class BtnPause : MonoBehaviour {
 	{
 		float xleft = transform.position.x - (bound.size.x/2);
 		float xright = transform.position.x + (bound.size.x/2);
-		float ytop = transform.position.y - (bound.size.y/2);
-		float ybot = transform.position.y + (bound.size.y/2);
-		if(xleft < pos.x && pos.x < xright && ytop < pos.y && pos.y < ybot)
+		float ybot = transform.position.y - (bound.size.y/2);
+		float ytop = transform.position.y + (bound.size.y/2);
+		if(xleft < pos.x && pos.x < xright && ybot < pos.y && pos.y < ytop)
 			return true;
 		return false;
 	}

@@ -2,32 +2,32 @@ using UnityEngine;
 
 public class PlayerMenu : MonoBehaviour {
 
-	private float minY;
-	private float maxY;
+	private float minX;
+	private float maxX;
 	int direction = 1;
-	float VelocityY = 0.5f;
+	float VelocityX = 0.5f;
 	Vector3 VelocityMove;
 	// Use this for initialization
 	void Start () {
 		VelocityMove = new Vector3(0.5f,0,0);
-		minY = transform.position.x - 0.5f;
-		maxY = transform.position.x + 0.5f;
+		minX = transform.position.x - 0.5f;
+		maxX = transform.position.x + 0.5f;
 	
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		VelocityMove.x = direction * VelocityY;
+		VelocityMove.x = direction * VelocityX;
 		transform.position += VelocityMove * Time.deltaTime;
-		if (transform.position.x < minY) {
-			SetpositionMinMax(minY);
-		} else if (transform.position.x > maxY) {
-			SetpositionMinMax(maxY);
+		if (transform.position.x < minX) {
+			SetpositionMinMax(minX);
+		} else if (transform.position.x > maxX) {
+			SetpositionMinMax(maxX);
 		}
-		if(transform.position.x == minY)
+		if(transform.position.x == minX)
 		{
 			direction = 1;
-		}else if(transform.position.x == maxY)
+		}else if(transform.position.x == maxX)
 		{
 			direction = -1;
 		}
