@@ -242,7 +242,6 @@ public class GameTests {
 		Wait(50);
 		Levels.Click("Pause");
 		Levels.Click("Replay");
-		Wait(1);
 		Assert.Equal("hidden", BtnPlay.bannerView.ToString());
 		Assert.Equal(0.03f, Penguin.position.x, 3);
 		Assert.Equal(1f, Time.timeScale);
@@ -254,7 +253,6 @@ public class GameTests {
 		PlayUntilGameOver();
 		Assert.Equal(1, PlayerPrefs.GetInt("highScore", 0));
 		Levels.Click("Replay");
-		Wait(1);
 		Assert.Equal(0, Score.score);
 		Assert.Equal(1, Score.highScore);
 		Assert.False(VariableStatic.gameOver);

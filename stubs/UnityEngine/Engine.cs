@@ -52,11 +52,13 @@ namespace UnityEngine {
 			foreach (GameObject go in destroyed.ToList())
 				Remove(go);
 			destroyed.Clear();
-			if (nextLevel != null)
-				Load(nextLevel);
 			Time.time += Time.deltaTime;
 			Input.key = KeyCode.None;
 			Input.mouseDown = false;
+			if (nextLevel != null) {
+				Load(nextLevel);
+				Step();
+			}
 		}
 
 		public static void Key(KeyCode key) {
