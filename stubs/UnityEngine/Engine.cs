@@ -29,7 +29,6 @@ namespace UnityEngine {
 			url = null;
 			objects.Clear();
 			Load(name);
-			Step();
 		}
 
 		public static GameObject Prefab(GameObject go) {
@@ -55,10 +54,8 @@ namespace UnityEngine {
 			Time.time += Time.deltaTime;
 			Input.key = KeyCode.None;
 			Input.mouseDown = false;
-			if (nextLevel != null) {
+			if (nextLevel != null)
 				Load(nextLevel);
-				Step();
-			}
 		}
 
 		public static void Key(KeyCode key) {
@@ -91,6 +88,7 @@ namespace UnityEngine {
 			pressed = null;
 			level = name;
 			levels[name]();
+			Step();
 		}
 
 		static void Remove(GameObject go) {
